@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using System.Web;
-using Torritix.Services.PHome.Localization.UI;
+using UI = Torritix.Services.PHome.Localization.UI;
 
 namespace Torritix.Services.PHome.Web.Model.PluginService
 {
@@ -30,6 +30,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         public bool IsValid(out string validationErrorMessage)
         {
             validationErrorMessage = string.Empty;
+            windowUserName = HttpUtility.UrlDecode(UserName);
 
             if (!IsValidUserName())
             {
