@@ -7,10 +7,12 @@ namespace Torritix.Services.PHome.Web.Model.Tests
 {
     public class ProfileTests
     {
-        [Fact]
-        public void UpdateProxySettings_RejectsAnInvalidServerAddressBeforeTheServiceCall()
+        [Theory]
+        [InlineData("bad host!")]
+        [InlineData("http://proxy.local")]
+        public void UpdateProxySettings_RejectsAnInvalidServerAddressBeforeTheServiceCall(string serverAddress)
         {
-            var proxy = new Proxy { UseProxySettings = true, ServerAddress = "bad host!", PortNumber = "8080" };
+            var proxy = new Proxy { UseProxySettings = true, ServerAddress = serverAddress, PortNumber = "8080" };
 
             ProxyTestResult result = new PluginProfileModel().UpdateProxySettings(proxy, out string message);
 
@@ -43,6 +45,15 @@ namespace Torritix.Services.PHome.Web.Model.Tests
             Assert.Equal("80", proxy.PortNumber);
         }
 
+        [Fact]
+        public void ProxyIsValid_TakesAMissingUserNameAndServerAddressAsEmpty()
+        {
+            var proxy = new Proxy { UseProxySettings = true, UseProxyAuthentication = true, PortNumber = "8080" };
+
+            Assert.True(proxy.IsValid(out string message));
+            Assert.Equal(string.Empty, message);
+        }
+
         private static ContactType Contact()
         {
             return new ContactType { firstNameField = "Ann", lastNameField = "O'Neil", emailAddressField = "ann.oneil@example.com", phoneNumber1Field = "+1 555 0100", phoneNumber2Field = "" };
@@ -70,6 +81,7 @@ namespace Torritix.Services.PHome.Web.Model.Tests
         [InlineData(true, "first", "MSG_ENTER_VALID_CHARACTERS_PRIMARY_FIRST_NAME")]
         [InlineData(true, "last", "MSG_ENTER_VALID_CHARACTERS_PRIMARY_LAST_NAME")]
         [InlineData(true, "email", "MSG_ENTER_VALID_PRIMARY_EMAIL")]
+        [InlineData(true, "long email", "MSG_ENTER_VALID_PRIMARY_EMAIL")]
         [InlineData(true, "phone", "MSG_ENTER_VALID_PRIMARY_PHONE_NUMBER")]
         [InlineData(true, "alternate", "MSG_ENTER_VALID_PRIMARY_ALT_PHONE_NUMBER")]
         [InlineData(false, "first", "MSG_ENTER_VALID_CHARACTERS_SECONDARY_FIRST_NAME")]
@@ -83,6 +95,7 @@ namespace Torritix.Services.PHome.Web.Model.Tests
                 case "first": contact.firstNameField = "Ann2"; break;
                 case "last": contact.lastNameField = "O_Neil"; break;
                 case "email": contact.emailAddressField = "ann.example.com"; break;
+                case "long email": contact.emailAddressField = new string('a', 60) + "@example.com"; break;
                 case "phone": contact.phoneNumber1Field = "555-CALL"; break;
                 case "alternate": contact.phoneNumber2Field = "ext 12"; break;
             }
@@ -112,7 +125,7 @@ namespace Torritix.Services.PHome.Web.Model.Tests
         [Fact]
         public void UpdateCredentials_StopsAtTheFirstInvalidCredential()
         {
-            var credentials = new List<DiagnosticCredentials> { Windows("DOM\\admin"), Windows("DÖM\\admin"), Windows("DOM\\ädmin") };
+            var credentials = new List<DiagnosticCredentials> { Windows(null), Windows("DOM\\admin"), Windows("DÖM\\admin"), Windows("DOM\\ädmin") };
 
             OperationStatus status = new PluginProfileModel().UpdateCredentials(credentials, out string message, out string field);
 
@@ -139,6 +152,7 @@ namespace Torritix.Services.PHome.Web.Model.Tests
         [InlineData(true, "DOM\\admin", "smtp.local", "x", "MSG_ENTER_VALID_PORT_NUMBER")]
         [InlineData(true, "DOM\\admin", "smtp.local", "65536", "MSG_ENTER_VALID_PORT_NUMBER")]
         [InlineData(true, "DOM\\admin", "smtp.local", null, null)]
+        [InlineData(true, null, null, "25", null)]
         public void SmtpIsValid_AppliesTheAuthenticationRules(bool useAuthentication, string userName, string domain, string port, string messageKey)
         {
             var settings = new SmtpSettings { UseSmtpAuthentication = useAuthentication, UserName = userName, Domain = domain, Port = port };
@@ -151,6 +165,7 @@ namespace Torritix.Services.PHome.Web.Model.Tests
         [InlineData("SRV01\\usér", "MSG_ENTER_VALID_CHARACTER_USERNAME")]
         [InlineData("SRV01%5Cus%C3%A9r", "MSG_ENTER_VALID_CHARACTER_USERNAME")]
         [InlineData("SRV01\\admin", null)]
+        [InlineData(null, null)]
         public void SystemCredentialIsValid_ChecksTheDecodedUserName(string userName, string messageKey)
         {
             var credential = new SystemCredential { UserName = userName };

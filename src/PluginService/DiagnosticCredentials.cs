@@ -85,7 +85,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService {
 
         private void ExtractNames()
         {
-            string signleUserName = System.Web.HttpUtility.UrlDecode(UserName);
+            string signleUserName = System.Web.HttpUtility.UrlDecode(UserName) ?? string.Empty;
             int indexOfBackSlash = signleUserName.IndexOf('\\');
             if (indexOfBackSlash == -1)
             {

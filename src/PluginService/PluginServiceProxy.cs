@@ -857,7 +857,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         private bool IsValidEmail()
         {
 
-            const string pattern = @"^([\p{L}\p{N}][\w\.-]*[\p{L}+\p{N}]@[\p{L}+\p{N}][\w\.-]*[\p{L}+\p{N}]\.[\p{L}][\p{L}\.]*[\p{L}]){1,70}$";
+            const string pattern = @"^(?=.{1,70}$)[\p{L}\p{N}][\w\.-]*[\p{L}+\p{N}]@[\p{L}+\p{N}][\w\.-]*[\p{L}+\p{N}]\.[\p{L}][\p{L}\.]*[\p{L}]$";
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(pattern);
             if (regex.IsMatch(System.Web.HttpUtility.UrlDecode(emailAddressField)))
             {
@@ -870,7 +870,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         {
             try
             {
-                const string pattern = @"^([\-\+\/\sxX]*([0-9]+|[\(\d+\)])+)+$";
+                const string pattern = @"^[\-\+\/\sxX\d\(\)]*[\d\(\)\+]$";
                 if (isPrimaryPhoneNumber)
                 {
                     if (System.Text.RegularExpressions.Regex.IsMatch(System.Web.HttpUtility.UrlDecode(phoneNumber1Field), pattern,

@@ -92,7 +92,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         /// </summary>
         private void ExtractNames()
         {
-            string name = HttpUtility.UrlDecode(this.UserName);
+            string name = HttpUtility.UrlDecode(this.UserName) ?? string.Empty;
 
             int index = name.IndexOf('\\');
 
@@ -130,8 +130,8 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidProxyServerAddress()
         {
-            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}.-_]");
-            string address = HttpUtility.UrlDecode(this.ServerAddress);
+            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}._]");
+            string address = HttpUtility.UrlDecode(this.ServerAddress) ?? string.Empty;
             if (regularExpressionManager.IsMatch(address))
             {
                 return false;

@@ -79,7 +79,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         /// </summary>
         private void ExtractNames()
         {
-            string name = HttpUtility.UrlDecode(this.UserName);
+            string name = HttpUtility.UrlDecode(this.UserName) ?? string.Empty;
 
             int index = name.IndexOf('\\');
 
@@ -109,8 +109,8 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidProxyServerAddress()
         {
-            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}.-_]");
-            string address = HttpUtility.UrlDecode(this.Domain);
+            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}._]");
+            string address = HttpUtility.UrlDecode(this.Domain) ?? string.Empty;
             return !regularExpressionManager.IsMatch(address);
         }
 

@@ -30,7 +30,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         public bool IsValid(out string validationErrorMessage)
         {
             validationErrorMessage = string.Empty;
-            windowUserName = HttpUtility.UrlDecode(UserName);
+            windowUserName = HttpUtility.UrlDecode(UserName) ?? string.Empty;
 
             if (!IsValidUserName())
             {
