@@ -16,10 +16,12 @@ namespace Torritix.Services.PHome.Web.Model
     public class BaseModel
     {
         /// <summary>
-        /// One factory and one channel are static, so every BaseModel instance and request shares
-        /// them; resetting either affects all callers.
+        /// One factory is static, so every BaseModel instance and request shares it and resetting
+        /// it affects all callers; each thread has its own channel, so one request's Close or Abort
+        /// does not end another's call.
         /// </summary>
         private static ChannelFactory<IPhomePluginWCFService> channelFactory;
+        [ThreadStatic]
         private static IPhomePluginWCFService serviceClient;
         /// <summary>
         /// Culture, version and client id are cached for the life of the process once fetched.
@@ -85,14 +87,14 @@ namespace Torritix.Services.PHome.Web.Model
         }
 
         /// <summary>
-        /// Closes and drops the shared factory and channel so the next access starts from a new
-        /// factory.
+        /// Aborts and drops the shared factory and this thread's channel so the next access starts
+        /// from a new factory.
         /// </summary>
         void channelFactory_Faulted(object sender, EventArgs e)
         {
             if (channelFactory != null)
             {
-                channelFactory.Close();
+                channelFactory.Abort();
                 channelFactory = null;
             }
             ResetConnection();

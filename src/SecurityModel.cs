@@ -117,8 +117,9 @@ namespace Torritix.Services.PHome.Web.Model
                 for (int i = 0; i < allowableCollection.Count; i++)
                 {
                     // Builds the upper-cased identity name plus the flag, for example
-                    // "SRV01\USER1#USER#", and looks for it inside each entry.
-                    if (allowableCollection[i].Contains(string.Format("{0}{1}", System.Threading.Thread.CurrentPrincipal.Identity.Name.ToUpper(), USER_FLAG)))
+                    // "SRV01\USER1#USER#", and matches it with the end of each entry from a
+                    // backslash on, as a member's path may start with its workgroup or domain.
+                    if (("\\" + allowableCollection[i]).EndsWith(string.Format("\\{0}{1}", System.Threading.Thread.CurrentPrincipal.Identity.Name.ToUpper(), USER_FLAG), StringComparison.Ordinal))
                     {
                         return true;
                     }
