@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Net;
 using System.ServiceModel;
-using System.Text;
 using Torritix.Services.PHome.Common.Enums;
 using Torritix.Services.PHome.Console.Common;
 using Torritix.Services.PHome.Web.Model.PluginService;
@@ -52,10 +51,9 @@ namespace Torritix.Services.PHome.Web.Model
             WSHttpBinding wSHttpBinding = new WSHttpBinding();
 
             // Set up the binding parameters.
-            wSHttpBinding.MaxReceivedMessageSize = 2147483647;
-            // 2147483647 equals Int32.MaxValue, so message size and buffer pool are effectively
-            // unbounded.
-            wSHttpBinding.MaxBufferPoolSize = 2147483647;
+            wSHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
+            // Message size and buffer pool are effectively unbounded.
+            wSHttpBinding.MaxBufferPoolSize = Int32.MaxValue;
 
             wSHttpBinding.SendTimeout = TimeSpan.FromMinutes(5.00);
             // An infinite receive timeout keeps an idle session open; only SendTimeout bounds a
@@ -78,7 +76,7 @@ namespace Torritix.Services.PHome.Web.Model
             // Increase this value to the count of largest list
             foreach (System.ServiceModel.Description.OperationDescription operation in channelFactory.Endpoint.Contract.Operations)
             {
-                System.ServiceModel.Description.DataContractSerializerOperationBehavior dataContractBehavior = operation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>() as System.ServiceModel.Description.DataContractSerializerOperationBehavior;
+                System.ServiceModel.Description.DataContractSerializerOperationBehavior dataContractBehavior = operation.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
                 if (dataContractBehavior != null)
                 {
                     dataContractBehavior.MaxItemsInObjectGraph = Int32.MaxValue;
@@ -136,7 +134,7 @@ namespace Torritix.Services.PHome.Web.Model
             {
                 // After Close, the finally block reads ServiceClient again, which sees the Closed
                 // state and returns a new channel; Abort then applies to that new channel.
-                preFetchStatus = (PreFetchStatus)ServiceClient.GetPreFetchStatus();
+                preFetchStatus = ServiceClient.GetPreFetchStatus();
                 ((IClientChannel)ServiceClient).Close();
             }
             catch (Exception ex)
@@ -329,7 +327,6 @@ namespace Torritix.Services.PHome.Web.Model
         public Dictionary<string, string> GetJsonStringforGroupDeviceCounts()
         {
             Dictionary<string, string> GroupWithCountDic = new Dictionary<string, string>();
-            StringBuilder subCategoryXml = new StringBuilder(string.Empty);
 
             try
             {
