@@ -18,10 +18,8 @@ namespace Torritix.Services.PHome.Web.Model
         ///     Gets the Customer Info
         /// </summary>
         /// <returns>Customer</returns>
-        public new CustomerHeaderType CustomerInfo
+        public CustomerHeaderType CustomerInfo
         {
-            // CustomerInfo hides the base member with "new"; code holding a BaseModel reference
-            // gets the base version, not this remote fetch.
             get
             {
                 CustomerHeaderType custInfo = null;
@@ -282,8 +280,7 @@ namespace Torritix.Services.PHome.Web.Model
             {
                 // A true reply maps to Success and false to Failed; Unknown stays only if the call
                 // throws, in which case the exception propagates instead.
-                bool response = ServiceClient.CheckConnectivity();
-                status = response ? OperationStatus.Success : OperationStatus.Failed;
+                status = ServiceClient.CheckConnectivity() ? OperationStatus.Success : OperationStatus.Failed;
                 ((IClientChannel)ServiceClient).Close();
             }
             catch (Exception ex)
@@ -308,8 +305,7 @@ namespace Torritix.Services.PHome.Web.Model
             {
                 // This check covers internet reachability only, so it can succeed while the full
                 // connectivity check fails.
-                bool response = ServiceClient.CheckOnlyInternetConnectivity();
-                status = response ? OperationStatus.Success : OperationStatus.Failed;
+                status = ServiceClient.CheckOnlyInternetConnectivity() ? OperationStatus.Success : OperationStatus.Failed;
                 ((IClientChannel)ServiceClient).Close();
             }
             catch (Exception ex)

@@ -38,7 +38,6 @@ namespace Torritix.Services.PHome.Web.Model
         /// </summary>
         static string GetCurrentUserType()
         {
-            string userType = string.Empty;
             if (IsAdminUser())
                 return WebConfigurationManager.AppSettings["DISAdminGroup"];
             else if (IsPowerUser())
@@ -46,7 +45,7 @@ namespace Torritix.Services.PHome.Web.Model
             else if (IsNormalUser())
                 return WebConfigurationManager.AppSettings["DISUserGroup"];
 
-            return userType;
+            return string.Empty;
         }
 
         #region Private Methods
@@ -102,7 +101,7 @@ namespace Torritix.Services.PHome.Web.Model
 
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure, for example a group SID that cannot be translated, is treated as
                 // not being a member.
@@ -220,7 +219,7 @@ namespace Torritix.Services.PHome.Web.Model
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 

@@ -17,8 +17,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService {
         {
             get
             {
-                int percentageValue = (this.TotalAssets == 0) ? 0 : Convert.ToInt32(((Convert.ToDouble(this.QueriedAssets)) / this.TotalAssets) * 100);
-                return percentageValue;
+                return (this.TotalAssets == 0) ? 0 : Convert.ToInt32((Convert.ToDouble(this.QueriedAssets) / this.TotalAssets) * 100);
             }
         }
         
