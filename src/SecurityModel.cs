@@ -228,11 +228,11 @@ namespace Torritix.Services.PHome.Web.Model
         private static string GetCurrentUserName()
         {
             // "DOMAIN\name" gives "name"; a name with no backslash is returned unchanged.
-            string[] identityIdentity = System.Threading.Thread.CurrentPrincipal.Identity.Name.Split('\\');
+            string[] nameParts = System.Threading.Thread.CurrentPrincipal.Identity.Name.Split('\\');
 
-            if (identityIdentity.Length > 0)
+            if (nameParts.Length > 0)
             {
-                return identityIdentity[identityIdentity.Length - 1];
+                return nameParts[nameParts.Length - 1];
             }
 
             return string.Empty;

@@ -85,17 +85,17 @@ namespace Torritix.Services.PHome.Web.Model.PluginService {
 
         private void ExtractNames()
         {
-            string signleUserName = System.Web.HttpUtility.UrlDecode(UserName) ?? string.Empty;
-            int indexOfBackSlash = signleUserName.IndexOf('\\');
+            string name = System.Web.HttpUtility.UrlDecode(UserName) ?? string.Empty;
+            int indexOfBackSlash = name.IndexOf('\\');
             if (indexOfBackSlash == -1)
             {
-                windowUserName = signleUserName;
+                windowUserName = name;
                 windowDomainName = ".";
             }
             else
             {
-                windowDomainName = signleUserName.Substring(0, indexOfBackSlash);
-                windowUserName = signleUserName.Substring(indexOfBackSlash + 1);
+                windowDomainName = name.Substring(0, indexOfBackSlash);
+                windowUserName = name.Substring(indexOfBackSlash + 1);
             }
         }
 

@@ -110,8 +110,8 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidUserName()
         {
-            Regex regularExpressionManager = new Regex(@"[^\u0020-\u007E]");
-            if (regularExpressionManager.IsMatch(windowUserName))
+            Regex regexForInvalidChars = new Regex(@"[^\u0020-\u007E]");
+            if (regexForInvalidChars.IsMatch(windowUserName))
             {
                 return false;
             }
@@ -120,8 +120,8 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidDomainName()
         {
-            Regex regularExpressionManager = new Regex(@"[^\u0020-\u007E]");
-            if (regularExpressionManager.IsMatch(windowDomainName))
+            Regex regexForInvalidChars = new Regex(@"[^\u0020-\u007E]");
+            if (regexForInvalidChars.IsMatch(windowDomainName))
             {
                 return false;
             }
@@ -130,9 +130,9 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidProxyServerAddress()
         {
-            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}._]");
+            Regex regexForInvalidChars = new Regex(@"[^\-\p{L}\p{N}._]");
             string address = HttpUtility.UrlDecode(this.ServerAddress) ?? string.Empty;
-            if (regularExpressionManager.IsMatch(address))
+            if (regexForInvalidChars.IsMatch(address))
             {
                 return false;
             }

@@ -59,7 +59,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
                     validationErrorMessage = UI.Profile.MSG_ENTER_VALID_CHARACTER_USERNAME;
                     return false;
                 }
-                if (!IsValidProxyServerAddress())
+                if (!IsValidServerAddress())
                 {
                     validationErrorMessage = UI.Profile.MSG_ENTER_VALID_CHARACTER_SERVER_ADDRESS;
                     return false;
@@ -97,21 +97,21 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidUserName()
         {
-            Regex regularExpressionManager = new Regex(@"[^\u0020-\u007E]");
-            return !regularExpressionManager.IsMatch(windowUserName);
+            Regex regexForInvalidChars = new Regex(@"[^\u0020-\u007E]");
+            return !regexForInvalidChars.IsMatch(windowUserName);
         }
 
         private bool IsValidDomainName()
         {
-            Regex regularExpressionManager = new Regex(@"[^\u0020-\u007E]");
-            return !regularExpressionManager.IsMatch(windowDomainName);
+            Regex regexForInvalidChars = new Regex(@"[^\u0020-\u007E]");
+            return !regexForInvalidChars.IsMatch(windowDomainName);
         }
 
-        private bool IsValidProxyServerAddress()
+        private bool IsValidServerAddress()
         {
-            Regex regularExpressionManager = new Regex(@"[^\-\p{L}\p{N}._]");
+            Regex regexForInvalidChars = new Regex(@"[^\-\p{L}\p{N}._]");
             string address = HttpUtility.UrlDecode(this.Domain) ?? string.Empty;
-            return !regularExpressionManager.IsMatch(address);
+            return !regexForInvalidChars.IsMatch(address);
         }
 
         private bool IsValidPortNumber()

@@ -42,8 +42,8 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
 
         private bool IsValidUserName()
         {
-            Regex regularExpressionManager = new Regex(@"[^\u0020-\u007E]");
-            return !regularExpressionManager.IsMatch(windowUserName);
+            Regex regexForInvalidChars = new Regex(@"[^\u0020-\u007E]");
+            return !regexForInvalidChars.IsMatch(windowUserName);
         }
 
         [Browsable(false)]
