@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Net;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -143,7 +144,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
         private bool IsValidPortNumber()
         {
             int portNumber;
-            if (Int32.TryParse(this.PortNumber, out portNumber) && (portNumber >= 0 && portNumber <= 65535))
+            if (Int32.TryParse(this.PortNumber, out portNumber) && (portNumber >= IPEndPoint.MinPort && portNumber <= IPEndPoint.MaxPort))
                 return true;
             else
                 return false;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Net;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -121,7 +122,7 @@ namespace Torritix.Services.PHome.Web.Model.PluginService
             {
                 return false;
             }
-            return (portNumber >= 0 && portNumber <= 65535);
+            return (portNumber >= IPEndPoint.MinPort && portNumber <= IPEndPoint.MaxPort);
         }
 
         [Browsable(false)]
